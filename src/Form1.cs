@@ -371,6 +371,12 @@ namespace deltaE00
             var d = (DataGridView)sender;
 
             if (e.RowIndex < 0) { return; }
+            // Mono raises CellValidated before it commits the typed text: run again once it is in the cell.
+            if (d.IsCurrentCellInEditMode && d.EditingControl.Text != Convert.ToString(d[e.ColumnIndex, e.RowIndex].Value))
+            {
+                d.BeginInvoke(new DataGridViewCellEventHandler(dataGridView1_CellValidated), sender, e);
+                return;
+            }
             if (dataGridView1[e.ColumnIndex, e.RowIndex].Value == null) { return; }
 
             double newValue;

@@ -73,9 +73,33 @@ namespace deltaE00.Tests
             Call("CalicurateDeltaE");
         }
 
+        // Types text into a cell through the grid's own editor, then moves on as Tab would.
+        void Type(int col, int row, string text)
+        {
+            Grid.CurrentCell = Grid[col, row];
+            Grid.BeginEdit(true);
+            Grid.EditingControl.Text = text;
+            Grid.CurrentCell = Grid[col + 1, row];
+            Application.DoEvents();
+        }
+
         string Result(int row)
         {
             return (string)Grid[6, row].Value;
+        }
+
+        [Fact]
+        public void TypedValuesGiveTheRowsDeltaE_AndATypedWordIsCleared()
+        {
+            Show();
+            for (var j = 0; j < 6; j++) { Type(j, 0, Pairs[0][j].ToString()); }
+            Assert.Equal(50.0, Grid[0, 0].Value);
+            Assert.Equal("2.0425", Result(0));
+
+            Grid[2, 0].Value = null;
+            Type(2, 0, "abc");
+            Assert.Null(Grid[2, 0].Value);
+            Assert.Null(Grid[6, 0].Value);
         }
 
         [Fact]
