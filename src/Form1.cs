@@ -41,6 +41,8 @@ namespace deltaE00
                 isAuth = true;
 
             }
+            radioButtonDeltaE76.Checked = !deltaE00.Properties.Settings.Default.isDeltaE2000;
+            radioButtonExportLAB_E.Checked = !deltaE00.Properties.Settings.Default.ExportDeltaE;
             dataGridView1.Rows.Add();
         }
 

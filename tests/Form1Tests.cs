@@ -128,6 +128,21 @@ namespace deltaE00.Tests
         }
 
         [Fact]
+        public void SavedChoicesAreShownByTheNextForm()
+        {
+            Show();
+            Field<RadioButton>("radioButtonDeltaE76").Checked = true;
+            Field<RadioButton>("radioButtonExportLAB_E").Checked = true;
+
+            using (var next = new Form1())
+            {
+                next.Show();
+                Assert.True(Field<RadioButton>(next, "radioButtonDeltaE76").Checked);
+                Assert.True(Field<RadioButton>(next, "radioButtonExportLAB_E").Checked);
+            }
+        }
+
+        [Fact]
         public void ImportAndExportStayLockedWithoutTheStoredFlag_AndThePinDoesNotUnlockThem()
         {
             Show();
