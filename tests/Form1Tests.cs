@@ -15,7 +15,7 @@ namespace deltaE00.Tests
         static readonly string N = Environment.NewLine;
 
         // Sharma's CIEDE2000 reference pairs: a blue pair, one with a zero chroma, and one whose
-        // hues (0° and 324°) are joined the short way across 0°.
+        // hues (0° and 332°) are joined the short way across 0°.
         static readonly double[][] Pairs =
         {
             new[] { 50, 2.6772, -79.7751, 50, 0, -82.7485 },
