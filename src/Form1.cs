@@ -167,7 +167,7 @@ namespace deltaE00
                     continue;
                 }
 
-                var words = textlines[i].Split(delimiterChars);
+                var words = textlines[i].Split(delimiterChars, StringSplitOptions.RemoveEmptyEntries);
 
                 var count = 0;
                 //空白文字を読まないようにし、数字をスプレットシートへ追加

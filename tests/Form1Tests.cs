@@ -169,14 +169,14 @@ namespace deltaE00.Tests
         {
             Settings.Default.isAuth = true;
             Show();
-            Clipboard.SetText("50 2.6772 -79.7751 50 0 -82.7485 // blue\n\n50,0,0,50,-1,2\n1 2 3 4 5\n50\t2.5\t0\t73\t25\t-18");
+            Clipboard.SetText("50 2.6772 -79.7751 50 0 -82.7485 // blue\n\n50,0,0,50,-1,2\n1 2 3 4 5\n50\t2.5\t0\t73\t25\t-18\n50, 0, 0, 50, -1, 2");
 
             Field<Button>("buttonImportFromClipboard").PerformClick();
 
-            Assert.Equal(6, Grid.RowCount);
+            Assert.Equal(7, Grid.RowCount);
             Assert.Equal(73.0, Grid[3, 2].Value);
-            Assert.Equal(new[] { "2.0425", "2.3669", "27.1492", null }, new[] { Result(0), Result(1), Result(2), Result(3) });
-            Assert.Equal("Data count= 3", Field<Label>("labelDataCount").Text);
+            Assert.Equal(new[] { "2.0425", "2.3669", "27.1492", "2.3669", null }, new[] { Result(0), Result(1), Result(2), Result(3), Result(4) });
+            Assert.Equal("Data count= 4", Field<Label>("labelDataCount").Text);
         }
 
         [Fact]
