@@ -534,18 +534,18 @@ namespace deltaE00
             double dhp;
             // If either primed chroma is zero, hue carries no meaning; the branches below then
             // force the hue difference to 0 and take the plain hue sum as the mean.
-            var dhpIsZero = Math.Abs(cp1 * cp2);
+            var cp1cp2 = Math.Abs(cp1 * cp2);
             // Hue difference takes the short way round the circle, so it always lies in -Pi..Pi.
             // Example: 350° and 10° give +20°, not -340°.
-            if (dhpIsZero > double.Epsilon && Math.Abs(hp1 - hp2) <= Pi)
+            if (cp1cp2 > double.Epsilon && Math.Abs(hp1 - hp2) <= Pi)
             {
                 dhp = hp2 - hp1;
             }
-            else if (dhpIsZero > double.Epsilon && (hp2 - hp1) > Pi)
+            else if (cp1cp2 > double.Epsilon && (hp2 - hp1) > Pi)
             {
                 dhp = hp2 - hp1 - Pi2;
             }
-            else if (dhpIsZero > double.Epsilon && (hp2 - hp1) < -Pi)
+            else if (cp1cp2 > double.Epsilon && (hp2 - hp1) < -Pi)
             {
                 dhp = hp2 - hp1 + Pi2;
             }
@@ -562,19 +562,19 @@ namespace deltaE00
             double hp;
             // The mean hue must also go the short way: 350° and 10° give a mean of 0°, not 180°,
             // which the wrap branches below provide.
-            if (dhpIsZero > double.Epsilon && Math.Abs(hp1 - hp2) <= Pi)
+            if (cp1cp2 > double.Epsilon && Math.Abs(hp1 - hp2) <= Pi)
             {
                 hp = (hp1 + hp2) / 2;
             }
-            else if (dhpIsZero > double.Epsilon && Math.Abs(hp1 - hp2) > Pi && (hp1 + hp2) < Pi2)
+            else if (cp1cp2 > double.Epsilon && Math.Abs(hp1 - hp2) > Pi && (hp1 + hp2) < Pi2)
             {
                 hp = (hp1 + hp2 + Pi2) / 2;
             }
-            else if (dhpIsZero > double.Epsilon && Math.Abs(hp1 - hp2) > Pi && (hp1 + hp2) >= Pi2)
+            else if (cp1cp2 > double.Epsilon && Math.Abs(hp1 - hp2) > Pi && (hp1 + hp2) >= Pi2)
             {
                 hp = (hp1 + hp2 - Pi2) / 2;
             }
-            else if (dhpIsZero <= double.Epsilon)
+            else if (cp1cp2 <= double.Epsilon)
             {
                 // With one chroma zero, the other hue is 0 by the rules above, so the sum equals
                 // the one defined hue.
