@@ -457,8 +457,7 @@ namespace deltaE00
                         }
                         else
                         {
-                            int j = 6;
-                            sw.Write(dataGridView1[j, i].Value);
+                            sw.Write(dataGridView1[6, i].Value);
                         }
                         sw.Write(Environment.NewLine);
                     }
